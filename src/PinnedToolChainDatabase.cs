@@ -11,7 +11,6 @@ using Bee.Core;
 using Bee.NativeProgramSupport;
 
 using Bee.Toolchain.Windows;
-using BeeVisualStudio = Bee.Toolchain.VisualStudio;
 using Bee.Toolchain.VisualStudio.MsvcVersions;
 using Bee.Toolchain.MacOS;
 using Bee.Toolchain.Xcode;
@@ -26,9 +25,9 @@ namespace Unity.IL2CPP.Bee.PinnedToolChains
                 case WindowsPlatform _:
                     // Paths are joined onto il2cpp_deps as plain strings, so that folder must hold
                     // these exact subfolders, and nothing here checks that they exist.
-                    var msvcInstallation = BeeVisualStudio.MsvcVersions.MsvcInstallation.From(new Version("15.8.3.0"), new Version("14.15.26726.0"), new NPath(il2cpp_deps + "/vs2017-toolchain/vs2017/builds/VC"), false);
+                    var msvcInstallation = MsvcInstallation.From(new Version("15.8.3.0"), new Version("14.15.26726.0"), new NPath(il2cpp_deps + "/vs2017-toolchain/vs2017/builds/VC"), false);
                     var windowsSdk = new Windows10Sdk(new Version("10.0.17134.0"), new NPath(il2cpp_deps + "/vs2017-toolchain/vs2017/builds/SDK_v10"));
-                    return new WindowsToolchain(new global::Bee.Toolchain.Windows.WindowsSdk(msvcInstallation, windowsSdk, architecture, false));
+                    return new WindowsToolchain(new WindowsSdk(msvcInstallation, windowsSdk, architecture, false));
                 case MacOSXPlatform _:
                     // Only x64 gets a mac toolchain. Any other architecture throws the
                     // mac-specific error below, not the generic one at the end.
